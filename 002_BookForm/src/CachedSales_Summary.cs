@@ -29,7 +29,7 @@ namespace Book_Form
     /// This object is an example of a customized object that can be saved in the cache and reloaded when needed.
     /// 
     /// </summary>
-    public class CachedSales_Summary : Component
+    public class CachedSales_Summary : Component, ICachedReport
     {
 
         
