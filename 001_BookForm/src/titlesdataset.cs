@@ -266,8 +266,8 @@ namespace Book_Form {
                 base.Columns.Add(this.columntype);
                 this.columnprice = new DataColumn("price", typeof(decimal), "", System.Data.MappingType.Element);
                 base.Columns.Add(this.columnprice);
-                this.Constraints.Add(new UniqueConstraint("title_id", true, new DataColumn[] {
-                                this.columntitle_id}));
+                this.Constraints.Add(new UniqueConstraint("title_id", new DataColumn[] {
+                                this.columntitle_id}, true));
                 this.columntitle_id.AllowDBNull = false;
                 this.columntitle.AllowDBNull = false;
                 this.columntype.AllowDBNull = false;
