@@ -35,9 +35,7 @@ namespace CrystalDecisions.CrystalReports.Engine {
             List<Section> sections = new List<Section>();
             using (StreamReader reader = new StreamReader(stream)) {
                 for (string line = reader.ReadLine(); line != null; line = reader.ReadLine()) {
-                    if (line.Trim().Length > 0) {
-                        sections.Add(new Section(line.Trim()));
-                    }
+                    sections.Add(new Section(line));
                 }
             }
             return new ReportDefinition(sections);
