@@ -88,9 +88,7 @@ namespace Book_Form
         public virtual String GetCustomizedCacheKey(RequestContext request)
         {
             // No key is ever built; every request, including a null one, yields null.
-            String key = null;
-            return key;
-
+            return null;
         }
      
     }

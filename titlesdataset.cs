@@ -229,12 +229,11 @@ namespace Book_Form {
             /// </summary>
             public titlesRow AddtitlesRow(string title_id, string title, string type, decimal price) {
                 titlesRow rowtitlesRow = ((titlesRow)(this.NewRow()));
-                object[] columnValuesArray = new object[] {
+                rowtitlesRow.ItemArray = new object[] {
                         title_id,
                         title,
                         type,
                         price};
-                rowtitlesRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowtitlesRow);
                 return rowtitlesRow;
             }
